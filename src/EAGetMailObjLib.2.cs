@@ -95,4 +95,24 @@ namespace EAGetMailObjLib
         [DispId(9)]
         void OnReceivingDataStream([MarshalAs(UnmanagedType.IDispatch)] [In] object oSender, [MarshalAs(UnmanagedType.IDispatch)] [In] object oInfo, [In] int Received, [In] int Total, ref bool Cancel);
     }
+
+    /// <summary>
+    /// The .NET face of _IMailClientEvents: one event per callback. ComEventInterface names the
+    /// provider that the runtime creates with the component object when a handler is first added
+    /// to a MailClient, and that provider joins each handler to the component's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_IMailClientEvents), typeof(_IMailClientEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _IMailClientEvents_Event
+    {
+        event _IMailClientEvents_OnIdleEventHandler OnIdle;
+        event _IMailClientEvents_OnConnectedEventHandler OnConnected;
+        event _IMailClientEvents_OnQuitEventHandler OnQuit;
+        event _IMailClientEvents_OnSendCommandEventHandler OnSendCommand;
+        event _IMailClientEvents_OnReceiveResponseEventHandler OnReceiveResponse;
+        event _IMailClientEvents_OnSecuringEventHandler OnSecuring;
+        event _IMailClientEvents_OnAuthorizedEventHandler OnAuthorized;
+        event _IMailClientEvents_OnSendingDataStreamEventHandler OnSendingDataStream;
+        event _IMailClientEvents_OnReceivingDataStreamEventHandler OnReceivingDataStream;
+    }
 }

@@ -151,6 +151,15 @@ namespace EAGetMailObjLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x37)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object FetchMails([In] bool HeaderOnly);
+        public virtual extern event _IMailClientEvents_OnIdleEventHandler OnIdle;
+        public virtual extern event _IMailClientEvents_OnConnectedEventHandler OnConnected;
+        public virtual extern event _IMailClientEvents_OnQuitEventHandler OnQuit;
+        public virtual extern event _IMailClientEvents_OnSendCommandEventHandler OnSendCommand;
+        public virtual extern event _IMailClientEvents_OnReceiveResponseEventHandler OnReceiveResponse;
+        public virtual extern event _IMailClientEvents_OnSecuringEventHandler OnSecuring;
+        public virtual extern event _IMailClientEvents_OnAuthorizedEventHandler OnAuthorized;
+        public virtual extern event _IMailClientEvents_OnSendingDataStreamEventHandler OnSendingDataStream;
+        public virtual extern event _IMailClientEvents_OnReceivingDataStreamEventHandler OnReceivingDataStream;
     }
 
     [ComImport, Guid("77072FF5-D841-4B03-BFD0-BD0D038E71CB"), TypeLibType((short) 2), ClassInterface((short) 0)]
