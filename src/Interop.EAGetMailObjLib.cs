@@ -995,11 +995,35 @@ namespace EAGetMailObjLib
         }
 
         /// <summary>
-        /// Only suppresses finalization for this object. Helpers stay advised and the connection
-        /// point stays held until each handler is removed.
+        /// Unadvises every helper still advised and releases the connection point, as removing the
+        /// last handler does, then suppresses finalization. Both fields are cleared before the
+        /// release, so a later add runs Init again.
         /// </summary>
         public void Dispose()
         {
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint != null)
+                {
+                    IConnectionPoint connectionPoint = this.m_ConnectionPoint;
+                    foreach (_IMailClientEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        connectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                    Marshal.ReleaseComObject(connectionPoint);
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

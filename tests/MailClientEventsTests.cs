@@ -113,4 +113,17 @@ public class MailClientEventsTests
         SendCommand("NOOP");
         Assert.Single(calls);
     }
+
+    [Fact]
+    public void DisposingTheProviderUnadvisesEveryHandlerStillAdded()
+    {
+        client.OnSendCommand += Logging("first");
+        client.OnSendCommand += Logging("second");
+
+        // Releasing the connection point's runtime wrapper throws for a point that isn't a COM object.
+        Record.Exception(() => ((IDisposable)client).Dispose());
+
+        SendCommand("NOOP");
+        Assert.Empty(calls);
+    }
 }
