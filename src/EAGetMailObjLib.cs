@@ -15,12 +15,12 @@ namespace EAGetMailObjLib
 
     /// <summary>
     /// ComSourceInterfaces names the event source interface as a string whose entries are
-    /// null-separated and end in a double null. ClassInterface((short) 0) is
-    /// ClassInterfaceType.None, so no class interface is generated and members are reached through
-    /// the interfaces after the colon. TypeLibType((short) 2) is the can-create flag. Implementing
+    /// null-separated and end in a double null. With ClassInterfaceType.None no class interface is
+    /// generated and members are reached through the interfaces after the colon. FCanCreate is the
+    /// can-create flag. Implementing
     /// _IMailClientEvents_Event is what lets managed handlers subscribe to the native events.
     /// </summary>
-    [ComImport, Guid("953EFD7C-8FCE-4D9C-9BD9-E6F19A1B7FC9"), ComSourceInterfaces("EAGetMailObjLib._IMailClientEvents\0\0"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("953EFD7C-8FCE-4D9C-9BD9-E6F19A1B7FC9"), ComSourceInterfaces("EAGetMailObjLib._IMailClientEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class MailClientClass : IMailClient, MailClient, _IMailClientEvents_Event
     {
         /// <summary>
@@ -162,7 +162,7 @@ namespace EAGetMailObjLib
         public virtual extern event _IMailClientEvents_OnReceivingDataStreamEventHandler OnReceivingDataStream;
     }
 
-    [ComImport, Guid("77072FF5-D841-4B03-BFD0-BD0D038E71CB"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("77072FF5-D841-4B03-BFD0-BD0D038E71CB"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class MailInfoCollectionClass : IMailInfoCollection, MailInfoCollection
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -180,7 +180,7 @@ namespace EAGetMailObjLib
         public virtual extern MailInfo IndexOf([In] int Index);
     }
 
-    [ComImport, Guid("65ACB9B1-68E6-460B-9738-720E0E3A6DD3"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("65ACB9B1-68E6-460B-9738-720E0E3A6DD3"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class MailServerClass : IMailServer, MailServer
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(13)]
@@ -191,7 +191,7 @@ namespace EAGetMailObjLib
         public virtual extern string ToConversationString();
     }
 
-    [ComImport, Guid("704C7CE4-C00B-4784-80EA-79F865B3ADCC"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("704C7CE4-C00B-4784-80EA-79F865B3ADCC"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class SimpleJsonArrayClass : ISimpleJsonArray, SimpleJsonArray
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
@@ -205,7 +205,7 @@ namespace EAGetMailObjLib
         public virtual extern string Item([In] int Index);
     }
 
-    [ComImport, Guid("A308FA17-B94E-4881-9C1E-E30B936E42C2"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("A308FA17-B94E-4881-9C1E-E30B936E42C2"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class SimpleJsonParserClass : ISimpleJsonParser, SimpleJsonParser
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
@@ -219,7 +219,7 @@ namespace EAGetMailObjLib
         public virtual extern string Trim([In, MarshalAs(UnmanagedType.BStr)] string Source, [In, MarshalAs(UnmanagedType.BStr)] string Trimer);
     }
 
-    [ComImport, Guid("8B092B61-AE66-4413-B4D0-6B97FBE6DA08"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("8B092B61-AE66-4413-B4D0-6B97FBE6DA08"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ToolsClass : ITools, Tools
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]

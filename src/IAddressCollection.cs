@@ -6,7 +6,7 @@ using System;
 using System.Runtime.InteropServices;
 namespace EAGetMailObjLib
 {
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("FE05B601-2318-402F-ADF9-A9DCE401998D")]
     public interface IAddressCollection
     {

@@ -6,11 +6,11 @@ using System;
 using System.Runtime.InteropServices;
 namespace EAGetMailObjLib
 {
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("CBBF1FE0-0676-4576-89C0-65546AC96557")]
     public interface IAttachment
     {
-        [TypeLibFunc((short)1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [DispId(9)]
         void Init([In][MarshalAs(UnmanagedType.Struct)] object vt, [In] int CodePage, [In] int Start, [In] int Index);
 

@@ -6,7 +6,7 @@ using System;
 using System.Runtime.InteropServices;
 namespace EAGetMailObjLib
 {
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("613C6B6E-3A33-4CD4-A4E1-C18FED9D9EDA")]
     public interface IAttachmentCollection
     {

@@ -5,7 +5,7 @@ using System;
 using System.Runtime.InteropServices;
 namespace EAGetMailObjLib
 {
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("276C9951-B985-4380-856E-20FFC206850F")]
     public interface ICategoryCollection
     {

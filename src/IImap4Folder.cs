@@ -6,11 +6,11 @@ using System;
 using System.Runtime.InteropServices;
 namespace EAGetMailObjLib
 {
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("B07CA536-8921-4B09-B454-BF0081AFE795")]
     public interface IImap4Folder
     {
-        [TypeLibFunc((short)1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [DispId(8)]
         void Init([In][MarshalAs(UnmanagedType.Struct)] object newVal);
 

@@ -13,7 +13,7 @@ namespace EAGetMailObjLib
     /// Guid and ComImport bind this interface to the native type. The runtime maps calls by
     /// declaration order, so the members must not be reordered.
     /// </summary>
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("2F71E6CF-9417-46EB-B7C8-1760FDAC17C6")]
     public interface IMail
     {

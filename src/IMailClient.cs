@@ -13,7 +13,7 @@ namespace EAGetMailObjLib
     /// Guid and ComImport bind this interface to the native type. Declaration order sets the call
     /// slots, so the members must not be reordered.
     /// </summary>
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("F7463672-BDA9-428F-8A03-E30C0F1B7EA8")]
     public interface IMailClient
     {

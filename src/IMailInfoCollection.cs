@@ -6,7 +6,7 @@ using System;
 using System.Runtime.InteropServices;
 namespace EAGetMailObjLib
 {
-    [TypeLibType((short)4288), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     [Guid("861D4252-62F3-4ECD-8F48-BD1C1F703CD1")]
     public interface IMailInfoCollection
     {

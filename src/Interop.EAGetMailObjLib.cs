@@ -21,7 +21,7 @@ namespace EAGetMailObjLib
     /// collection object through the implemented interfaces. Creating an instance activates the COM
     /// class registered under this GUID.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), TypeLibType((short) 2), Guid("624D5C57-88A2-4F35-9F3A-5D7CFB18D048")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("624D5C57-88A2-4F35-9F3A-5D7CFB18D048")]
     public class AddressCollectionClass : IAddressCollection, AddressCollection
     {
         /// <summary>
@@ -58,14 +58,14 @@ namespace EAGetMailObjLib
     /// Attachment class activated through COM by its GUID. It implements both IAttachment and
     /// Attachment, so calls can go through either interface.
     /// </summary>
-    [ComImport, Guid("AD59203B-0C25-4192-98F2-C680D6A16738"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("AD59203B-0C25-4192-98F2-C680D6A16738"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AttachmentClass : IAttachment, Attachment
     {
         /// <summary>
         /// The object argument is marshaled as a COM VARIANT. CodePage, Start and Index pass
         /// through as given, and no .NET code here checks their ranges.
         /// </summary>
-        [DispId(9), TypeLibFunc((short) 1)]
+        [DispId(9), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern void Init([In, MarshalAs(UnmanagedType.Struct)] object vt, [In] int CodePage, [In] int Start, [In] int Index);
         /// <summary>
         /// FileName goes to the component as a BSTR. Overwrite is passed as given, and the
@@ -79,7 +79,7 @@ namespace EAGetMailObjLib
     /// Same member set as the address collection apart from the element type, but the DispIds
     /// differ (here IndexOf is 4 and Add is 5). IDs can't be copied between the two classes.
     /// </summary>
-    [ClassInterface((short) 0), Guid("149A39C9-6C10-49D7-8B8A-D46F5E529315"), ComImport, TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), Guid("149A39C9-6C10-49D7-8B8A-D46F5E529315"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AttachmentCollectionClass : IAttachmentCollection, AttachmentCollection
     {
         [DispId(7)]
@@ -101,7 +101,7 @@ namespace EAGetMailObjLib
     /// Smaller collection: elements are read by position with Item, and only Add, Clear and
     /// RemoveAt change it, with no Insert or remove-by-object.
     /// </summary>
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("05F813DF-CAE6-43C0-AF72-738869697FC0"), ComImport]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("05F813DF-CAE6-43C0-AF72-738869697FC0"), ComImport]
     public class CategoryCollectionClass : ICategoryCollection, CategoryCollection
     {
         [DispId(2)]

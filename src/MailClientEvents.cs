@@ -59,14 +59,13 @@ namespace EAGetMailObjLib
 	 public delegate void _IMailClientEvents_OnIdleEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object oSender, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool Cancel);
 
     /// <summary>
-    /// InterfaceType 2 is ComInterfaceType.InterfaceIsIDispatch, so calls arrive through IDispatch
-    /// by DispId. The DispId values, not declaration order, must match the component, and the Guid
+    /// InterfaceIsIDispatch means that calls arrive through IDispatch by DispId. The DispId values, not declaration order, must match the component, and the Guid
     /// identifies this event interface.
     /// </summary>
     [ComImport]
     [Guid("F9C5042F-13E4-42B7-8160-F511C74A9904")]
-    [TypeLibType(((short) 0x1000))]
-    [InterfaceType(((short) 2))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IMailClientEvents
     {
         /// <summary>
