@@ -198,27 +198,27 @@ namespace EAGetMailObjLib
         }
 
         /// <summary>
-        /// response and sender arrive as plain objects and are forwarded unchanged in the
+        /// sender and data arrive as plain objects and are forwarded unchanged in the
         /// delegate's order. Any conversion of their contents is left to the handler.
         /// </summary>
-        public void OnReceiveResponse(object response, object sender, bool isOk, ref bool Cancel)
+        public void OnReceiveResponse(object sender, object data, bool isDataStream, ref bool Cancel)
         {
             if (this.m_OnReceiveResponseDelegate != null)
             {
-                this.m_OnReceiveResponseDelegate(response, sender, isOk, ref Cancel);
+                this.m_OnReceiveResponseDelegate(sender, data, isDataStream, ref Cancel);
             }
         }
 
         /// <summary>
-        /// dwReceived and dwTotal are forwarded as reported, together with the vt object. A handler
+        /// dwReceived and dwTotal are forwarded as reported, together with the info object. A handler
         /// computing progress gets, for example, 4096 of 16384 = 25 percent, and has to guard
         /// against a dwTotal of 0 before dividing.
         /// </summary>
-        public void OnReceivingDataStream(object vt, object sender, int dwReceived, int dwTotal, ref bool Cancel)
+        public void OnReceivingDataStream(object sender, object info, int dwReceived, int dwTotal, ref bool Cancel)
         {
             if (this.m_OnReceivingDataStreamDelegate != null)
             {
-                this.m_OnReceivingDataStreamDelegate(vt, sender, dwReceived, dwTotal, ref Cancel);
+                this.m_OnReceivingDataStreamDelegate(sender, info, dwReceived, dwTotal, ref Cancel);
             }
         }
 
@@ -231,15 +231,15 @@ namespace EAGetMailObjLib
         }
 
         /// <summary>
-        /// The argument order matches the delegate: command, then sender, then the flag and Cancel.
-        /// command and sender are both object, so swapping them would still compile but would hand
+        /// The argument order matches the delegate: sender, then data, then the flag and Cancel.
+        /// sender and data are both object, so swapping them would still compile but would hand
         /// the handler the wrong values.
         /// </summary>
-        public void OnSendCommand(object command, object sender, bool aPasswordTyped, ref bool Cancel)
+        public void OnSendCommand(object sender, object data, bool isDataStream, ref bool Cancel)
         {
             if (this.m_OnSendCommandDelegate != null)
             {
-                this.m_OnSendCommandDelegate(command, sender, aPasswordTyped, ref Cancel);
+                this.m_OnSendCommandDelegate(sender, data, isDataStream, ref Cancel);
             }
         }
 
@@ -706,7 +706,7 @@ namespace EAGetMailObjLib
                     num = 0;
                     this.m_ConnectionPoint.Advise(helper, out num);
                     helper.m_dwCookie = num;
-                    // The handler set here receives the vt object together with the received and
+                    // The handler set here receives the info object together with the received and
                     // total counts on each progress call.
                     helper.m_OnReceivingDataStreamDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
@@ -854,7 +854,7 @@ namespace EAGetMailObjLib
                     num = 0;
                     this.m_ConnectionPoint.Advise(helper, out num);
                     helper.m_dwCookie = num;
-                    // The command delegate receives the command object and the password flag
+                    // The command delegate receives the data object and the IsDataStream flag
                     // exactly as the component passes them to the helper.
                     helper.m_OnSendCommandDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
