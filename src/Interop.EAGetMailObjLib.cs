@@ -297,7 +297,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -312,11 +311,9 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
                     // Advise registers the helper and returns its cookie. If Advise throws, the
                     // helper never reaches the list and the finally still releases the lock.
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // The delegate is stored only after Advise returns. Until then the helper's
                     // null check skips calls for this event.
                     helper.m_OnAuthorizedDelegate = value;
@@ -332,7 +329,7 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
@@ -343,10 +340,10 @@ namespace EAGetMailObjLib
                     // match.
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
+                        count = this.m_aEventSinkHelpers.Count;
                         // The loop stops right after RemoveAt, so it never reads the shifted
                         // indices past the removed entry.
-                        for (int i = 0; i < num; i++)
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             // Delegate Equals compares target and method, so a new delegate built
@@ -359,11 +356,11 @@ namespace EAGetMailObjLib
                                 // Unadvise with the stored cookie stops the component from calling
                                 // this helper.
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                // num is the count before RemoveAt, so num <= 1 means the list is
+                                // count is taken before RemoveAt, so count <= 1 means the list is
                                 // now empty. With an OnIdle and an OnQuit handler, removing one
-                                // sees num=2 and keeps the point; removing the other sees num=1
+                                // sees count=2 and keeps the point; removing the other sees count=1
                                 // and releases it.
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     // Releases the runtime wrapper for the connection point and
                                     // clears both fields, so the next add runs Init instead of
@@ -396,7 +393,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -406,10 +402,8 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    // The preset 0 is overwritten by the cookie from a successful Advise.
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    // The helper's preset cookie of 0 is overwritten by a successful Advise.
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnConnectedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -423,15 +417,15 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnConnectedDelegate != null) && helper.m_OnConnectedDelegate.Equals(value))
@@ -442,7 +436,7 @@ namespace EAGetMailObjLib
                                 // finally releases the lock, and the list no longer holds that
                                 // helper.
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -472,7 +466,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -482,9 +475,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // If null is added, the helper is still advised, but its field stays null.
                     // Remove skips helpers with null fields, so such a helper stays in the list.
                     helper.m_OnIdleDelegate = value;
@@ -500,15 +491,15 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnIdleDelegate != null) && helper.m_OnIdleDelegate.Equals(value))
@@ -517,7 +508,7 @@ namespace EAGetMailObjLib
                                 // Only the cookie of the matched helper is used. Other helpers
                                 // keep their connections, and the component can keep calling them.
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -547,7 +538,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -557,9 +547,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // Only this field is set, so this helper forwards quit events and ignores the
                     // other events the component sends it.
                     helper.m_OnQuitDelegate = value;
@@ -575,22 +563,22 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnQuitDelegate != null) && helper.m_OnQuitDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -620,7 +608,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -630,9 +617,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // This helper answers response events only. A command handler added separately
                     // lives in a different helper with its own cookie.
                     helper.m_OnReceiveResponseDelegate = value;
@@ -648,22 +633,22 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnReceiveResponseDelegate != null) && helper.m_OnReceiveResponseDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -693,7 +678,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -703,9 +687,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // The handler set here receives the info object together with the received and
                     // total counts on each progress call.
                     helper.m_OnReceivingDataStreamDelegate = value;
@@ -721,22 +703,22 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnReceivingDataStreamDelegate != null) && helper.m_OnReceivingDataStreamDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -766,7 +748,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -776,9 +757,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // As with the other events, assigning the delegate after Advise means a
                     // securing call that arrives in between finds a null field and is not
                     // forwarded.
@@ -795,22 +774,22 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnSecuringDelegate != null) && helper.m_OnSecuringDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -833,7 +812,7 @@ namespace EAGetMailObjLib
 
         /// <summary>
         /// With one handler on OnSendCommand and another on OnReceiveResponse, the list holds two
-        /// helpers. Removing the command handler sees num=2, so the connection point stays for the
+        /// helpers. Removing the command handler sees count=2, so the connection point stays for the
         /// response handler.
         /// </summary>
         public event _IMailClientEvents_OnSendCommandEventHandler OnSendCommand
@@ -841,7 +820,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -851,9 +829,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // The command delegate receives the data object and the IsDataStream flag
                     // exactly as the component passes them to the helper.
                     helper.m_OnSendCommandDelegate = value;
@@ -869,22 +845,22 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnSendCommandDelegate != null) && helper.m_OnSendCommandDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(i);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -914,7 +890,6 @@ namespace EAGetMailObjLib
             add
             {
                 _IMailClientEvents_SinkHelper helper;
-                int num;
                 bool lockTaken = false;
                 try
                 {
@@ -924,9 +899,7 @@ namespace EAGetMailObjLib
                         this.Init();
                     }
                     helper = new _IMailClientEvents_SinkHelper();
-                    num = 0;
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // The sending-progress delegate gets sender, dwSent and dwTotal, but no data
                     // object.
                     helper.m_OnSendingDataStreamDelegate = value;
@@ -942,15 +915,15 @@ namespace EAGetMailObjLib
             }
             remove
             {
-                int num;
+                int count;
                 bool lockTaken = false;
                 try
                 {
                     Monitor.Enter(this, ref lockTaken);
                     if (this.m_aEventSinkHelpers != null)
                     {
-                        num = this.m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < num; i++)
+                        count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             _IMailClientEvents_SinkHelper helper = (_IMailClientEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                             if ((helper.m_OnSendingDataStreamDelegate != null) && helper.m_OnSendingDataStreamDelegate.Equals(value))
@@ -959,7 +932,7 @@ namespace EAGetMailObjLib
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // Removing the last sending-progress handler when it is the only
                                 // subscription of any kind releases the connection point here too.
-                                if (num <= 1)
+                                if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -987,9 +960,9 @@ namespace EAGetMailObjLib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid gUID = new Guid("F9C5042F-13E4-42B7-8160-F511C74A9904");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            Guid iid = new Guid("F9C5042F-13E4-42B7-8160-F511C74A9904");
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out ppCP);
+            this.m_ConnectionPoint = ppCP;
             // A new list each time, so no helpers from before a full release carry over.
             this.m_aEventSinkHelpers = new ArrayList();
         }
